@@ -132,6 +132,7 @@ sealed class _SmallBasicProgram
     wallcalcarray = Primitive.SetArrayValue(Primitive.GetArrayValue(wallcalcarray, (Primitive)(0) + (Primitive)(4)), wallcalcarray, (Primitive)(0));
     wallcalcarray = Primitive.SetArrayValue(Primitive.GetArrayValue(wallcalcarray, (Primitive)(5) - (Primitive)(4)), wallcalcarray, (Primitive)(5));
     wallcalcarray = Primitive.SetArrayValue(Primitive.GetArrayValue(wallcalcarray, (Primitive)(6) - (Primitive)(4)), wallcalcarray, (Primitive)(6));
+    startmapping();
     Microsoft.SmallBasic.Library.TextWindow.PauseIfVisible();
     Microsoft.SmallBasic.Library.Internal.SmallBasicApplication.EndProgram();
   }
@@ -140,24 +141,48 @@ sealed class _SmallBasicProgram
 /// </summary>
   internal static void frontmove()
   {
+    MazeRobot.Robot.Forward();
+    locationmapping();
   }
   /// <summary>
 /// تابع مربوط به حرکت به راست ربات
 /// </summary>
   internal static void rightmove()
   {
+    MazeRobot.Robot.Turn((Primitive)(90));
+    truedegree = Microsoft.SmallBasic.Library.Math.Remainder(truedegree + (Primitive)(90), (Primitive)(360));
+    truebearing = Primitive.GetArrayValue(truedirection, truedegree / (Primitive)(90) + (Primitive)(1));
+    frontmove();
   }
   /// <summary>
 /// تابع مربوط به حرکت به چپ ربات
 /// </summary>
   internal static void leftmove()
   {
+    MazeRobot.Robot.Turn((Primitive)(270));
+    truedegree = Microsoft.SmallBasic.Library.Math.Remainder(truedegree + (Primitive)(270), (Primitive)(360));
+    truebearing = Primitive.GetArrayValue(truedirection, truedegree / (Primitive)(90) + (Primitive)(1));
+    frontmove();
   }
   /// <summary>
 /// تابع مربوط به حرکت به عقب ربات
 /// </summary>
   internal static void backmove()
   {
+    MazeRobot.Robot.Turn((Primitive)(180));
+    truedegree = Microsoft.SmallBasic.Library.Math.Remainder(truedegree + (Primitive)(180), (Primitive)(360));
+    truebearing = Primitive.GetArrayValue(truedirection, truedegree / (Primitive)(90) + (Primitive)(1));
+    frontmove();
+  }
+  /// <summary>
+/// تابع مربوط به خواندن حسگرهای ربات برای دیوارهای جلو و چپ و راست و وجود قربانی
+/// </summary>
+  internal static void sensorreading()
+  {
+    fwall1 = MazeRobot.Robot.ReadWall((Primitive)("Front"));
+    lwall1 = MazeRobot.Robot.ReadWall((Primitive)("Left"));
+    rwall1 = MazeRobot.Robot.ReadWall((Primitive)("Right"));
+    victimtrue = MazeRobot.Robot.ReadVictim();
   }
   /// <summary>
 /// تابعی نوشته شده برای تغییر یک نویسه در سطر جاری آرایه نقشه. متغیر mode موقعیت و متغیر change مقدار تغییر را نشان میدهد
@@ -201,14 +226,14 @@ sealed class _SmallBasicProgram
         }
         else
         {
-          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(1) + differencewallcalc) + Primitive.GetArrayValue(wallcalcarray, (Primitive)(2) + differencewallcalc);
+          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(1) + differencewallcalc) + Primitive.GetArrayValue(wallcalcarray, (Primitive)(4) + differencewallcalc);
         }
       }
       else
       {
         if (Primitive.ConvertToBoolean(rwall1 == (Primitive)("True")))
         {
-          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(1) + differencewallcalc) + Primitive.GetArrayValue(wallcalcarray, (Primitive)(4) + differencewallcalc);
+          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(1) + differencewallcalc) + Primitive.GetArrayValue(wallcalcarray, (Primitive)(2) + differencewallcalc);
         }
         else
         {
@@ -226,14 +251,14 @@ sealed class _SmallBasicProgram
         }
         else
         {
-          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(2) + differencewallcalc);
+          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(4) + differencewallcalc);
         }
       }
       else
       {
         if (Primitive.ConvertToBoolean(rwall1 == (Primitive)("True")))
         {
-          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(4) + differencewallcalc);
+          walltotal = Primitive.GetArrayValue(wallcalcarray, (Primitive)(2) + differencewallcalc);
         }
         else
         {
@@ -504,38 +529,41 @@ sealed class _SmallBasicProgram
       {
         if (Primitive.ConvertToBoolean(i == (Primitive)(1)))
         {
-          fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty - (Primitive)(1)), currentx * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
+          fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty - (Primitive)(1)), currentx * (Primitive)(3), (Primitive)(1));
           // The first row for sure, then its X+1, and X-1
-          righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx + (Primitive)(1)) * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-          lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx - (Primitive)(1)) * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
+          righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx + (Primitive)(1)) * (Primitive)(3), (Primitive)(1));
+          lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx - (Primitive)(1)) * (Primitive)(3), (Primitive)(1));
         }
         else
         {
           if (Primitive.ConvertToBoolean(i == (Primitive)(2)))
           {
-            fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx + (Primitive)(1)) * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-            righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty + (Primitive)(1)), currentx * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-            lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty - (Primitive)(1)), currentx * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
+            fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx + (Primitive)(1)) * (Primitive)(3), (Primitive)(1));
+            righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty + (Primitive)(1)), currentx * (Primitive)(3), (Primitive)(1));
+            lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty - (Primitive)(1)), currentx * (Primitive)(3), (Primitive)(1));
           }
           else
           {
             if (Primitive.ConvertToBoolean(i == (Primitive)(3)))
             {
-              fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty + (Primitive)(1)), currentx * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-              righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx - (Primitive)(1)) * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-              lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx + (Primitive)(1)) * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
+              fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty + (Primitive)(1)), currentx * (Primitive)(3), (Primitive)(1));
+              righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx - (Primitive)(1)) * (Primitive)(3), (Primitive)(1));
+              lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx + (Primitive)(1)) * (Primitive)(3), (Primitive)(1));
             }
             else
             {
-              fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx - (Primitive)(1)) * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-              righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty - (Primitive)(1)), currentx * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
-              lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty + (Primitive)(1)), currentx * (Primitive)(3) - (Primitive)(2), (Primitive)(1));
+              fronttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty), (currentx - (Primitive)(1)) * (Primitive)(3), (Primitive)(1));
+              righttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty - (Primitive)(1)), currentx * (Primitive)(3), (Primitive)(1));
+              lefttilefrequency = Microsoft.SmallBasic.Library.Text.GetSubText(Primitive.GetArrayValue(maparray, currenty + (Primitive)(1)), currentx * (Primitive)(3), (Primitive)(1));
             }
           }
         }
       }
       i = i + (Primitive)(1);
     }
+    tilefrequency = Primitive.SetArrayValue(fronttilefrequency, tilefrequency, (Primitive)(1));
+    tilefrequency = Primitive.SetArrayValue(righttilefrequency, tilefrequency, (Primitive)(2));
+    tilefrequency = Primitive.SetArrayValue(lefttilefrequency, tilefrequency, (Primitive)(3));
   }
   /// <summary>
 /// تابع مربوط به ذخیره اولویت های حرکتی ربات با توجه مسیر های تمام شده و نشده و در کل اولویت ربات که جلو است سپس راست و بعد چپ
@@ -721,6 +749,7 @@ sealed class _SmallBasicProgram
 /// </summary>
   internal static void startmapping()
   {
+    sensorreading();
     // Find the robot's location
     centerlocation();
     // Find true bearing of robot
@@ -729,68 +758,83 @@ sealed class _SmallBasicProgram
     wallarraycalculation();
     // Save that location of set one as starting and visited location
     setstartfrequency();
+    while (Primitive.ConvertToBoolean(MazeRobot.Robot.Running()))
+    {
+      wallcalculation();
+      movepossibility();
+      adjacenttilefrequencycalculation();
+      prioritycalculation();
+      preferentialfollow();
+      sensorreading();
+      wallarraycalculation();
+      victimmapping();
+      frequencycalculation();
+    }
   }
   /// <summary>
 /// تابغ محاسبسه مسیر های که هنوز تمام کامل نشده است که ممکن است حرکت به آن ها بالقوه باشد سپس حرکت به سمت حرکت های بالفعل با توجه به مسیر ها مکن و ناکس سنگی ربات انجام می گیرد.
 /// </summary>
   internal static void movepossibility()
   {
+    movepossible = Primitive.SetArrayValue((Primitive)(""), movepossible, (Primitive)(1));
+    movepossible = Primitive.SetArrayValue((Primitive)(""), movepossible, (Primitive)(2));
+    movepossible = Primitive.SetArrayValue((Primitive)(""), movepossible, (Primitive)(3));
     if (Primitive.ConvertToBoolean(truebearing == (Primitive)("North")))
     {
-      if (Primitive.ConvertToBoolean(northwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(northwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(1));
       }
-      if (Primitive.ConvertToBoolean(eastwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(eastwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(2));
       }
-      if (Primitive.ConvertToBoolean(westwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(westwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(3));
       }
     }
     if (Primitive.ConvertToBoolean(truebearing == (Primitive)("South")))
     {
-      if (Primitive.ConvertToBoolean(southwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(southwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(1));
       }
-      if (Primitive.ConvertToBoolean(westwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(westwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(2));
       }
-      if (Primitive.ConvertToBoolean(eastwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(eastwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(3));
       }
     }
     if (Primitive.ConvertToBoolean(truebearing == (Primitive)("East")))
     {
-      if (Primitive.ConvertToBoolean(eastwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(eastwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(1));
       }
-      if (Primitive.ConvertToBoolean(southwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(southwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(2));
       }
-      if (Primitive.ConvertToBoolean(northwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(northwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(3));
       }
     }
     if (Primitive.ConvertToBoolean(truebearing == (Primitive)("West")))
     {
-      if (Primitive.ConvertToBoolean(westwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(westwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(1));
       }
-      if (Primitive.ConvertToBoolean(northwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(northwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(2));
       }
-      if (Primitive.ConvertToBoolean(southwall == (Primitive)("True")))
+      if (Primitive.ConvertToBoolean(southwall == (Primitive)("False")))
       {
         movepossible = Primitive.SetArrayValue((Primitive)("True"), movepossible, (Primitive)(3));
       }
