@@ -561,9 +561,15 @@ sealed class _SmallBasicProgram
       }
       i = i + (Primitive)(1);
     }
-    tilefrequency = Primitive.SetArrayValue(fronttilefrequency, tilefrequency, (Primitive)(1));
-    tilefrequency = Primitive.SetArrayValue(righttilefrequency, tilefrequency, (Primitive)(2));
-    tilefrequency = Primitive.SetArrayValue(lefttilefrequency, tilefrequency, (Primitive)(3));
+    hexvalue = fronttilefrequency;
+    hextodec();
+    tilefrequency = Primitive.SetArrayValue(decvalue, tilefrequency, (Primitive)(1));
+    hexvalue = righttilefrequency;
+    hextodec();
+    tilefrequency = Primitive.SetArrayValue(decvalue, tilefrequency, (Primitive)(2));
+    hexvalue = lefttilefrequency;
+    hextodec();
+    tilefrequency = Primitive.SetArrayValue(decvalue, tilefrequency, (Primitive)(3));
   }
   /// <summary>
 /// تابع مربوط به ذخیره اولویت های حرکتی ربات با توجه مسیر های تمام شده و نشده و در کل اولویت ربات که جلو است سپس راست و بعد چپ

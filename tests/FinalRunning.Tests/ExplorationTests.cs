@@ -44,6 +44,21 @@ public class ExplorationTests
   }
 
   [Fact]
+  public void KeepsPreferringTheLeastVisitedPastNineVisits()
+  {
+    string[] lines = Run("""
+      +--+--+--+
+      |        |
+      +  +  +  +
+      |S       |
+      +--+--+--+
+      """, 80);
+    int[] visits = lines.Where(line => line.StartsWith("forward")).GroupBy(line => line).Select(tile => tile.Count()).ToArray();
+    Assert.Equal(6, visits.Length);
+    Assert.True(visits.Max() - visits.Min() <= 1);
+  }
+
+  [Fact]
   public void DrivesADeadEndToItsEndAndBack()
   {
     string[] lines = Run("""
