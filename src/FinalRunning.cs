@@ -490,13 +490,11 @@ sealed class _SmallBasicProgram
         if (Primitive.ConvertToBoolean(i == (Primitive)(1)))
         {
           currenty = currenty + (Primitive)(1) * -neglocation;
-          currentx = currentx;
         }
         else
         {
           if (Primitive.ConvertToBoolean(i == (Primitive)(2)))
           {
-            currenty = currenty;
             currentx = currentx + (Primitive)(1) * neglocation;
           }
           else
@@ -504,11 +502,9 @@ sealed class _SmallBasicProgram
             if (Primitive.ConvertToBoolean(i == (Primitive)(3)))
             {
               currenty = currenty + (Primitive)(1) * neglocation;
-              currentx = currentx;
             }
             else
             {
-              currenty = currenty;
               currentx = currentx + (Primitive)(1) * -neglocation;
             }
           }
